@@ -1600,7 +1600,7 @@ namespace MidaVia
 				Registry.DeleteValue("Software\\MidaVia","FontList");
 				// The old name's value is deleted before the new one is written, so a rename does
 				// not leave both entries behind.
-				Registry.DeleteValue(@"software\Microsoft\FontLink\SystemLink" , this.listBox2.SelectedItem.ToString());
+				Registry.DeleteValueLM(@"software\Microsoft\FontLink\SystemLink" , this.listBox2.SelectedItem.ToString());
 				Registry.CreateValueStringHKCU("Software\\MidaVia","FontList",link+'\0');
 				Registry.CreateValueStringHKLM(@"software\Microsoft\FontLink\SystemLink" , this.textBox21.Text , this.textBox22.Text + "," + this.textBox23.Text + '\0');
 			}
