@@ -287,6 +287,7 @@ namespace MidaVia
 
 		private void frmFont_Load(object sender, System.EventArgs e)
 		{
+			treeView1_start();
 		}
 
 		private void button6_Click(object sender, System.EventArgs e)
