@@ -918,10 +918,10 @@ namespace MidaVia
 		protected string GetPathName(string stringPath) 
 		{ 
 			string path = stringPath; 
-			// Keeps only the part after the last backslash, so "\Storage Card\a.mp3" gives
-			// "a.mp3". A string with no backslash comes back whole, and a trailing backslash gives
-			// "".
-			string[]strArray=path.Split('\\'); 
+			// Keeps only the part after the last backslash, or the last slash of the paths Mono
+			// returns, so "\Storage Card\a.mp3" gives "a.mp3". A string with neither comes back
+			// whole, and a trailing separator gives "".
+			string[]strArray=path.Split('\\', '/'); 
 			int length=strArray.Length; 
 			return strArray[length-1]; 
 		}

@@ -35,12 +35,12 @@ namespace MidaVia
 		}
 
 		/// <summary>
-		/// Returns the text after the last backslash, e.g. "\Windows\Fonts" gives "Fonts"; a path
-		/// with no backslash comes back whole.
+		/// Returns the text after the last backslash or slash (Mono returns slashes), e.g.
+		/// "\Windows\Fonts" gives "Fonts"; a path with neither comes back whole.
 		/// </summary>
 		protected string GetPathName(string stringPath)
 		{
-			string[] stringPieces = stringPath.Split('\\');
+			string[] stringPieces = stringPath.Split('\\', '/');
 			int length = stringPieces.Length;
 			return stringPieces[length - 1];
 		}
