@@ -12,7 +12,7 @@ class Driver : IDisposable
 	public const string CU = @"HKEY_CURRENT_USER\";
 	public const string LM = @"HKEY_LOCAL_MACHINE\";
 	public const string SystemLink = LM + @"software\Microsoft\FontLink\SystemLink";
-	public const string FontList = CU + @"Software\MidaVia";
+	public const string ProgramKey = CU + @"Software\MidaVia";
 
 	public readonly MidaVia.Form1 Form = new MidaVia.Form1();
 

@@ -79,7 +79,7 @@ public class SettingsTests
 			driver.Tab(1);
 			driver.Get<TextBox>("textBox2").Text = @"\Windows\nespot.exe";
 			Assert.Equal(new[] { "똥침 한방~ㅋ" }, driver.Click("button4"));
-			Assert.Equal("\\Windows\\nespot.exe\0", Driver.Value(Driver.FontList, "nespot"));
+			Assert.Equal("\\Windows\\nespot.exe\0", Driver.Value(Driver.ProgramKey, "nespot"));
 		}
 	}
 
@@ -88,7 +88,7 @@ public class SettingsTests
 	{
 		using (Driver driver = new Driver())
 		{
-			Registry.SetValue(Driver.FontList, "FontList", "Nanum,Batang\0");
+			Registry.SetValue(Driver.ProgramKey, "FontList", "Nanum,Batang\0");
 			driver.Tab(2);
 			ListBox list = driver.Get<ListBox>("listBox1");
 			Assert.Equal(new[] { "Courier New", "Gulim", "HP_iPAQ", "Tahoma", "굴림", "Nanum", "Batang" }, list.Items.Cast<string>());
@@ -166,7 +166,7 @@ public class SettingsTests
 			driver.Get<TextBox>("textBox23").Text = "Tahoma";
 			Assert.Equal(new[] { "폰트추가" }, driver.Click("button17"));
 			Assert.Equal("\\Windows\\my.ttf,Tahoma", Driver.Value(Driver.SystemLink, "MyFont"));
-			Assert.Equal("MyFont\0", Driver.Value(Driver.FontList, "FontList"));
+			Assert.Equal("MyFont\0", Driver.Value(Driver.ProgramKey, "FontList"));
 			Assert.Equal("MyFont", list.Items[5]);
 
 			list.SelectedIndex = 5;
@@ -177,13 +177,13 @@ public class SettingsTests
 			Assert.Equal(new[] { "폰트 수정" }, driver.Click("button18"));
 			Assert.Null(Driver.Value(Driver.SystemLink, "MyFont"));
 			Assert.Equal("\\Windows\\my.ttf,Tahoma\0", Driver.Value(Driver.SystemLink, "NewFont"));
-			Assert.Equal("NewFont\0", Driver.Value(Driver.FontList, "FontList"));
+			Assert.Equal("NewFont\0", Driver.Value(Driver.ProgramKey, "FontList"));
 			Assert.Equal(new[] { "Courier New", "Gulim", "HP_iPAQ", "Tahoma", "굴림", "NewFont" }, list.Items.Cast<string>());
 
 			list.SelectedIndex = 5;
 			Assert.Equal(new[] { "폰트 삭제" }, driver.Click("button19"));
 			Assert.Null(Driver.Value(Driver.SystemLink, "NewFont"));
-			Assert.Equal("\0", Driver.Value(Driver.FontList, "FontList"));
+			Assert.Equal("\0", Driver.Value(Driver.ProgramKey, "FontList"));
 			Assert.Equal(5, list.Items.Count);
 		}
 	}
@@ -194,7 +194,7 @@ public class SettingsTests
 		using (Driver driver = new Driver())
 		{
 			Registry.SetValue(Driver.SystemLink, "MyFont", "\\Windows\\my.ttf,My\0");
-			Registry.SetValue(Driver.FontList, "FontList", "MyFont\0");
+			Registry.SetValue(Driver.ProgramKey, "FontList", "MyFont\0");
 			driver.Tab(5);
 			driver.Get<ListBox>("listBox2").SelectedIndex = 5;
 			Assert.Equal(new[] { "시스템 폰트 설정" }, driver.Click("button14"));
