@@ -1305,8 +1305,9 @@ namespace MidaVia
 			Registry.GetStringValueLM("System\\StorageManager\\Profiles\\SDMMC","Folder",ref CardName);
 
 			// The radio labels double as the folder names that button12 builds cache paths from.
-			this.radioButton2.Text = DriveName;
-			this.radioButton3.Text = CardName;
+			// Names written by this program end in '\0', which is dropped here.
+			this.radioButton2.Text = DriveName.TrimEnd('\0');
+			this.radioButton3.Text = CardName.TrimEnd('\0');
 		}
 
 

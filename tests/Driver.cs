@@ -86,9 +86,9 @@ class Driver : IDisposable
 		return captions;
 	}
 
-	public static object Value(string key, string name)
+	public static string Value(string key, string name)
 	{
-		return Microsoft.Win32.Registry.GetValue(key, name, null);
+		return (string)Microsoft.Win32.Registry.GetValue(key, name, null);
 	}
 
 	public void Dispose()

@@ -115,12 +115,12 @@ public class SettingsTests
 			Assert.Equal("Card\0", Driver.Value(Card, "Folder"));
 
 			driver.Tab(4);
-			Assert.Equal("Flash\0", driver.Get<RadioButton>("radioButton2").Text);
-			Assert.Equal("Card\0", driver.Get<RadioButton>("radioButton3").Text);
+			Assert.Equal("Flash", driver.Get<RadioButton>("radioButton2").Text);
+			Assert.Equal("Card", driver.Get<RadioButton>("radioButton3").Text);
 			driver.Tab(3);
 			driver.Click("button10");
-			Assert.Equal("Card", ((string)Driver.Value(Flash, "FolderName")).TrimEnd('\0'));
-			Assert.Equal("Flash", ((string)Driver.Value(Card, "Folder")).TrimEnd('\0'));
+			Assert.Equal("Card\0", Driver.Value(Flash, "FolderName"));
+			Assert.Equal("Flash\0", Driver.Value(Card, "Folder"));
 
 			driver.Click("button9");
 			Assert.Equal("swingstore\0", Driver.Value(Flash, "FolderName"));
@@ -133,8 +133,8 @@ public class SettingsTests
 	{
 		using (Driver driver = new Driver())
 		{
-			Registry.SetValue(Flash, "FolderName", "swingstore");
-			Registry.SetValue(Card, "Folder", "SD");
+			Registry.SetValue(Flash, "FolderName", "swingstore\0");
+			Registry.SetValue(Card, "Folder", "SD\0");
 			driver.Tab(4);
 			driver.Get<RadioButton>("radioButton3").Checked = true;
 			driver.Get<TextBox>("textBox8").Text = "web";
