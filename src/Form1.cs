@@ -992,7 +992,7 @@ namespace MidaVia
 				{
 					// Throws on the root node, which has no Parent; the empty catch then leaves
 					// textBox1 unchanged.
-					this.textBox1.Text ="\\"+getFullPath(nodeCurrent.Parent.FullPath) + FileItem;
+					this.textBox1.Text ="\\"+getFullPath(nodeCurrent.Parent.FullPath + FileItem);
 				}
 
 				catch
@@ -1037,7 +1037,7 @@ namespace MidaVia
 				FileItem    = FileItem.Replace("TreeNode: ", "\\");
 				try
 				{
-					this.textBox2.Text ="\\"+getFullPath(nodeCurrent.Parent.FullPath) + FileItem;
+					this.textBox2.Text ="\\"+getFullPath(nodeCurrent.Parent.FullPath + FileItem);
 				}
 
 				catch
@@ -1148,9 +1148,8 @@ namespace MidaVia
 			TreeNode nodeCurrent = e.Node;
 			try
 			{
-				// Keeps the last three characters of the name. A name shorter than three
-				// characters throws here, and the catch then skips the refresh of this node.
-				if (nodeCurrent.Text.ToLower().Remove(0,nodeCurrent.Text.Length-3)=="mp3")
+				// The name's last three characters pick the selected icon.
+				if (nodeCurrent.Text.ToLower().EndsWith("mp3"))
 				{
 					nodeCurrent.SelectedImageIndex=2;
 				}
@@ -1184,7 +1183,7 @@ namespace MidaVia
 			TreeNode nodeCurrent = e.Node;
 			try
 			{
-				if (nodeCurrent.Text.ToLower().Remove(0,nodeCurrent.Text.Length-3)=="exe")
+				if (nodeCurrent.Text.ToLower().EndsWith("exe"))
 				{
 					nodeCurrent.SelectedImageIndex=2;
 				}

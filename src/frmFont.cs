@@ -113,7 +113,7 @@ namespace MidaVia
 				{
 					// Parent is null for the root, and that throw is caught, leaving the textbox
 					// unchanged.
-					textBox1.Text = "\\" + getFullPath(nodeCurrent.Parent.FullPath) + nodeText;
+					textBox1.Text = "\\" + getFullPath(nodeCurrent.Parent.FullPath + nodeText);
 				}
 				catch
 				{
@@ -256,9 +256,7 @@ namespace MidaVia
 			TreeNode nodeCurrent = e.Node;
 			try
 			{
-				// Text shorter than three characters throws here, which skips repopulating the
-				// node.
-				if (nodeCurrent.Text.ToLower().Remove(0,nodeCurrent.Text.Length-3) == "ttf")
+				if (nodeCurrent.Text.ToLower().EndsWith("ttf"))
 				{
 					nodeCurrent.SelectedImageIndex = 2;
 				}

@@ -33,13 +33,17 @@ public class SettingsTests
 	public void RingtonePickedInTheTreeGoesToThePathBox()
 	{
 		string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		string atRoot = Path.GetFileNameWithoutExtension(folder) + ".mp3";
 		Directory.CreateDirectory(folder);
 		File.WriteAllText(Path.Combine(folder, "bell.mp3"), "");
+		File.WriteAllText("/" + atRoot, "");
 		try
 		{
 			using (Driver driver = new Driver())
 			{
 				TreeView tree = driver.Get<TreeView>("treeView1");
+				Select(tree, tree.Nodes[0], "/" + atRoot);
+				Assert.Equal("\\/" + atRoot, driver.Get<TextBox>("textBox1").Text);
 				string[] parts = folder.Trim('/').Split('/');
 				TreeNode node = Select(tree, tree.Nodes[0], "/" + parts[0]);
 				foreach (string part in parts.Skip(1))
@@ -53,6 +57,7 @@ public class SettingsTests
 		finally
 		{
 			Directory.Delete(folder, true);
+			File.Delete("/" + atRoot);
 		}
 	}
 

@@ -33,18 +33,28 @@ public class StartTests
 	[Fact]
 	public void FindOpensTheFontDialogWithTheRootListedAndItsPathComesBack()
 	{
-		using (Driver driver = new Driver())
+		string atRoot = Path.GetRandomFileName() + ".ttf";
+		File.WriteAllText("/" + atRoot, "");
+		try
 		{
-			driver.Tab(5);
-			string[] listed = null;
-			Driver.While(() => driver.Get<Button>("button16").PerformClick(), dialog =>
+			using (Driver driver = new Driver())
 			{
-				listed = Children(Driver.Field<TreeView>(dialog, "treeView1"));
-				Driver.Field<TextBox>(dialog, "textBox1").Text = @"\Windows\my.ttf";
-				Driver.Field<Button>(dialog, "button6").PerformClick();
-			});
-			Assert.Equal(RootFolders(), listed.Take(RootFolders().Length));
-			Assert.Equal(@"\Windows\my.ttf", driver.Get<TextBox>("textBox22").Text);
+				driver.Tab(5);
+				string[] listed = null;
+				Driver.While(() => driver.Get<Button>("button16").PerformClick(), dialog =>
+				{
+					TreeView tree = Driver.Field<TreeView>(dialog, "treeView1");
+					listed = Children(tree);
+					tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(node => node.Text == "/" + atRoot);
+					Driver.Field<Button>(dialog, "button6").PerformClick();
+				});
+				Assert.Equal(RootFolders(), listed.Take(RootFolders().Length));
+				Assert.Equal("\\/" + atRoot, driver.Get<TextBox>("textBox22").Text);
+			}
+		}
+		finally
+		{
+			File.Delete("/" + atRoot);
 		}
 	}
 }
