@@ -1081,10 +1081,10 @@ namespace MidaVia
 			if ( result == DialogResult.Yes ) 
 			{
 				uint dwOutBytes = 0;
-				uint SoftReset = SystemReset.CTL_CODE(257, 
+				uint SoftReset = SystemReset.CTL_CODE(SystemReset.FILE_DEVICE_HAL, 
 					15, 
-					0, 
-					0);
+					SystemReset.METHOD_BUFFERED, 
+					SystemReset.FILE_ANY_ACCESS);
 
 				// Call KernelIOControl with SystemIoControlCode 
 				SystemReset.KernelIoControl(SoftReset, 
