@@ -917,23 +917,20 @@ namespace MidaVia
 		}
 		protected string GetPathName(string stringPath) 
 		{ 
-			string path = stringPath; 
 			// Keeps only the part after the last backslash, or the last slash of the paths Mono
 			// returns, so "\Storage Card\a.mp3" gives "a.mp3". A string with neither comes back
 			// whole, and a trailing separator gives "".
-			string[]strArray=path.Split('\\', '/'); 
+			string[]strArray=stringPath.Split('\\', '/'); 
 			int length=strArray.Length; 
 			return strArray[length-1]; 
 		}
 
 		protected string getFullPath(string stringPath) 
 		{ 
-			string Path = ""; 
 			// Turns a tree FullPath into a path relative to the device root, e.g.
 			// "PocketPC\Storage Card\Music" gives "Storage Card\Music". Replace removes every
 			// occurrence of "PocketPC\", not only the leading one.
-			Path = stringPath.Replace("PocketPC\\", ""); 
-			return Path; 
+			return stringPath.Replace("PocketPC\\", ""); 
 		}
 
 
@@ -952,17 +949,15 @@ namespace MidaVia
 				
 					// 디렉토리의 모든 폴더 검색 
 					stringDirectories = Directory.GetDirectories( getFullPath(nodeCurrent.FullPath ) ); 
-					string fullPathDT = "";
 					string DPath = "";
 
 					// 리턴된 각 폴더마다 하나씩 처리 
 					foreach( string directory in stringDirectories )
 					{
             
-						fullPathDT =	directory;
-						DPath =	GetPathName(fullPathDT);
+						DPath =	GetPathName(directory);
             
-						nodeDirectory = new TreeNode(DPath.ToString());
+						nodeDirectory = new TreeNode(DPath);
 
 						// 상위 컬렉션에 추가 
 						nodeDirectory.ImageIndex = 1;
@@ -1007,16 +1002,9 @@ namespace MidaVia
 					string[] stringFiles = Directory.GetFiles( getFullPath(nodeCurrent.FullPath), pattern ); 
 
 					// 파일 이름 추출 
-					string fullPathDT = "";
 					foreach( string file in stringFiles )
 					{ 
-            
-						fullPathDT = file;
-            
-						// 전체 파일 경로 처리 
-						FileInfo fileInfo = new FileInfo( file ); 
-
-						nodeCurrent = new TreeNode(GetPathName(fullPathDT));
+						nodeCurrent = new TreeNode(GetPathName(file));
 						nodeCurrent.ImageIndex = 2;
 						nodeCurrent.SelectedImageIndex = 2;
 
@@ -1052,16 +1040,9 @@ namespace MidaVia
 					string[] stringFiles = Directory.GetFiles( getFullPath(nodeCurrent.FullPath), pattern ); 
 
 					// 파일 이름 추출 
-					string fullPathDT = "";
 					foreach( string file in stringFiles )
 					{ 
-            
-						fullPathDT = file;
-            
-						// 전체 파일 경로 처리 
-						FileInfo fileInfo = new FileInfo( file ); 
-
-						nodeCurrent = new TreeNode(GetPathName(fullPathDT));
+						nodeCurrent = new TreeNode(GetPathName(file));
 						nodeCurrent.ImageIndex = 2;
 						nodeCurrent.SelectedImageIndex = 2;
 
@@ -1478,7 +1459,7 @@ namespace MidaVia
 				// textBox21 and textBox22 are already set, so textBox23 keeps its old text.
 				// Clearing the list also runs this handler with a null selection, and the catch
 				// absorbs that.
-				Registry.GetStringValueLM( @"software\Microsoft\FontLink\SystemLink" , (string)this.listBox2.SelectedItem.ToString() , ref link);
+				Registry.GetStringValueLM( @"software\Microsoft\FontLink\SystemLink" , this.listBox2.SelectedItem.ToString() , ref link);
 				string[] sl = link.Split(',');
 				this.textBox21.Text = this.listBox2.SelectedItem.ToString();
 				this.textBox22.Text = sl[0];

@@ -51,9 +51,7 @@ namespace MidaVia
 		/// </summary>
 		protected string getFullPath(string stringPath)
 		{
-			string fullPath = "";
-			fullPath = stringPath.Replace("PocketPC\\", "");
-			return fullPath;
+			return stringPath.Replace("PocketPC\\", "");
 		}
 
 		/// <summary>
@@ -69,19 +67,16 @@ namespace MidaVia
 				{
 					TreeNode nodeSub;
 					string[] directories;
-					string pathCurrent;
 					string directoryName;
 
 					// populate all directories
 					directories = System.IO.Directory.GetDirectories(
 						getFullPath(nodeCurrent.FullPath));
-					pathCurrent = "";
 					directoryName = "";
 					foreach(string directory in directories)
 					{
-						pathCurrent = directory;
-						directoryName = GetPathName(pathCurrent);
-						nodeSub = new TreeNode(directoryName.ToString());
+						directoryName = GetPathName(directory);
+						nodeSub = new TreeNode(directoryName);
 
 						nodeSub.ImageIndex = 1;
 						nodeSub.SelectedImageIndex = 1;
@@ -124,19 +119,14 @@ namespace MidaVia
 				try
 				{
 					string[] files;
-					string pathCurrent;
 					string fileName;
-					System.IO.FileInfo fi;
 
 					// populate all files
 					files = System.IO.Directory.GetFiles(getFullPath(nodeCurrent.FullPath),
 						pattern);
-					pathCurrent = "";
 					foreach(string file in files)
 					{
-						pathCurrent = file;
-						fi = new System.IO.FileInfo(pathCurrent);
-						fileName = GetPathName(pathCurrent);
+						fileName = GetPathName(file);
 						nodeCurrent = new TreeNode(fileName);
 						nodeCurrent.ImageIndex = 2;
 						nodeCurrent.SelectedImageIndex = 2;
@@ -224,9 +214,8 @@ namespace MidaVia
 			this.Controls.Add(this.label17);
 			this.Controls.Add(this.treeView1);
 
-			Form designerForm = this;
-			designerForm.Text = "frmFont";
-			designerForm.Load += new EventHandler(this.frmFont_Load);
+			this.Text = "frmFont";
+			this.Load += new EventHandler(this.frmFont_Load);
 
 		}
 
