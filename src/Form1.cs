@@ -949,15 +949,15 @@ namespace MidaVia
 				
 					// 디렉토리의 모든 폴더 검색 
 					stringDirectories = Directory.GetDirectories( getFullPath(nodeCurrent.FullPath ) ); 
-					string DPath = "";
+					string directoryName = "";
 
 					// 리턴된 각 폴더마다 하나씩 처리 
 					foreach( string directory in stringDirectories )
 					{
             
-						DPath =	GetPathName(directory);
+						directoryName =	GetPathName(directory);
             
-						nodeDirectory = new TreeNode(DPath);
+						nodeDirectory = new TreeNode(directoryName);
 
 						// 상위 컬렉션에 추가 
 						nodeDirectory.ImageIndex = 1;
@@ -1393,25 +1393,25 @@ namespace MidaVia
 			this.listBox1.Items.Add("Tahoma");
 			this.listBox1.Items.Add("굴림");
 
-			string mk = "";
-			Registry.GetStringValue("Software\\MidaVia","FontList",ref mk);
+			string fontList = "";
+			Registry.GetStringValue("Software\\MidaVia","FontList",ref fontList);
 			try
 			{
 				// Stored lists end in the '\0' that was written with them, so the last character
 				// is dropped before splitting. An empty value makes Remove throw, and the catch
-				// leaves mk as "".
-				mk = mk.Remove(mk.Length-1,1);
+				// leaves fontList as "".
+				fontList = fontList.Remove(fontList.Length-1,1);
 			}
 			catch
 			{}
-			string[] mk2 = mk.Split(',');
-			for (int i=0; i<mk2.Length; i++)
+			string[] fontNames = fontList.Split(',');
+			for (int i=0; i<fontNames.Length; i++)
 			{
 				// Skips the single empty element that Split returns for "" and any one-character
 				// entry.
-				if ( mk2[i].Length > 1)
+				if ( fontNames[i].Length > 1)
 				{
-				this.listBox1.Items.Add(mk2[i]);
+				this.listBox1.Items.Add(fontNames[i]);
 				}
 			}
 
@@ -1485,20 +1485,20 @@ namespace MidaVia
 			this.listBox2.Items.Add("Tahoma");
 			this.listBox2.Items.Add("굴림");
 
-			string mk = "";
-			Registry.GetStringValue("Software\\MidaVia","FontList",ref mk);
+			string fontList = "";
+			Registry.GetStringValue("Software\\MidaVia","FontList",ref fontList);
 			try
 			{
-				mk = mk.Remove(mk.Length-1,1);
+				fontList = fontList.Remove(fontList.Length-1,1);
 			}
 			catch
 			{}
-			string[] mk2 = mk.Split(',');
-			for (int i=0; i<mk2.Length; i++)
+			string[] fontNames = fontList.Split(',');
+			for (int i=0; i<fontNames.Length; i++)
 			{
-				if ( mk2[i].Length > 1)
+				if ( fontNames[i].Length > 1)
 				{
-				this.listBox2.Items.Add(mk2[i]);
+				this.listBox2.Items.Add(fontNames[i]);
 				}
 			}
 
@@ -1515,18 +1515,18 @@ namespace MidaVia
 			// path and the face.
 			Registry.CreateValueStringHKLM(@"software\Microsoft\FontLink\SystemLink" , this.textBox21.Text , this.textBox22.Text + "," + this.textBox23.Text );
 			Registry.CreateKey("Software\\MidaVia");
-			string mk = "";
-			Registry.GetStringValue("Software\\MidaVia","FontList",ref mk);
+			string fontList = "";
+			Registry.GetStringValue("Software\\MidaVia","FontList",ref fontList);
 			// FontList holds comma-separated names plus the trailing '\0'. For example "A,B\0"
 			// loses its last character and becomes "A,B,C\0" when C is added.
-			if (mk == "")
+			if (fontList == "")
 			{
 				Registry.CreateValueStringHKCU("Software\\MidaVia","FontList",this.textBox21.Text+'\0');
 			}
 			else
 			{
-				mk = mk.Remove(mk.Length-1,1);
-				Registry.CreateValueStringHKCU("Software\\MidaVia","FontList",mk + "," +this.textBox21.Text+'\0');
+				fontList = fontList.Remove(fontList.Length-1,1);
+				Registry.CreateValueStringHKCU("Software\\MidaVia","FontList",fontList + "," +this.textBox21.Text+'\0');
 			}
 			MessageBox.Show("폰트가 추가되었습니다.똥침 한방 놔주세요","폰트추가");
 
@@ -1552,37 +1552,37 @@ namespace MidaVia
 			}
 			else
 			{
-				string mk = "";
-				Registry.GetStringValue("Software\\MidaVia","FontList",ref mk);
+				string fontList = "";
+				Registry.GetStringValue("Software\\MidaVia","FontList",ref fontList);
 				try
 				{
-					mk = mk.Remove(mk.Length-1,1);
+					fontList = fontList.Remove(fontList.Length-1,1);
 				}
 				catch
 				{}
-				string[] mkr = mk.Split(',');
-				string link = "";
-				for (int i=0; i<mkr.Length; i++)
+				string[] fontNames = fontList.Split(',');
+				string newFontList = "";
+				for (int i=0; i<fontNames.Length; i++)
 				{
 					// Each entry equal to the selection, or one character or shorter, is replaced
 					// by textBox21's name in the same position. All other entries are kept.
-					if (mkr[i].Length > 1 & mkr[i] != this.listBox2.SelectedItem.ToString())
+					if (fontNames[i].Length > 1 & fontNames[i] != this.listBox2.SelectedItem.ToString())
 					{
-						link = link + mkr[i] + ",";
+						newFontList = newFontList + fontNames[i] + ",";
 					}
 					else
 					{
-						link = link + this.textBox21.Text + ",";
+						newFontList = newFontList + this.textBox21.Text + ",";
 					}
 				}
-				// Every pass of the loop above appends an entry and a comma, so link is never
-				// empty here. This only removes the last comma.
-				link = link.Remove(link.Length-1,1);
+				// Every pass of the loop above appends an entry and a comma, so newFontList is
+				// never empty here. This only removes the last comma.
+				newFontList = newFontList.Remove(newFontList.Length-1,1);
 				Registry.DeleteValue("Software\\MidaVia","FontList");
 				// The old name's value is deleted before the new one is written, so a rename does
 				// not leave both entries behind.
 				Registry.DeleteValueLM(@"software\Microsoft\FontLink\SystemLink" , this.listBox2.SelectedItem.ToString());
-				Registry.CreateValueStringHKCU("Software\\MidaVia","FontList",link+'\0');
+				Registry.CreateValueStringHKCU("Software\\MidaVia","FontList",newFontList+'\0');
 				Registry.CreateValueStringHKLM(@"software\Microsoft\FontLink\SystemLink" , this.textBox21.Text , this.textBox22.Text + "," + this.textBox23.Text + '\0');
 			}
 			MessageBox.Show("폰트가 수정 되었습니다.똥침 한방 놔주세요","폰트 수정");
@@ -1608,37 +1608,37 @@ namespace MidaVia
 				MessageBox.Show("기본 폰트는 삭제할 수 없습니다","폰트 삭제 오류");
 				return;
 			}
-			string mk = "";
-			Registry.GetStringValue("Software\\MidaVia","FontList",ref mk);
+			string fontList = "";
+			Registry.GetStringValue("Software\\MidaVia","FontList",ref fontList);
 			
 			try
 			{
-				mk = mk.Remove(mk.Length-1,1);
+				fontList = fontList.Remove(fontList.Length-1,1);
 			}
 			catch
 			{}
 
-			string[] mkr = mk.Split(',');
-			string link = "";
-			for (int i=0; i<mkr.Length; i++)
+			string[] fontNames = fontList.Split(',');
+			string newFontList = "";
+			for (int i=0; i<fontNames.Length; i++)
 			{
-				if (mkr[i].Length > 1 & mkr[i] != this.listBox2.SelectedItem.ToString())
+				if (fontNames[i].Length > 1 & fontNames[i] != this.listBox2.SelectedItem.ToString())
 				{
-					link = link + mkr[i] + ",";
+					newFontList = newFontList + fontNames[i] + ",";
 				}
 			}
-			// If the deleted font was the only entry, link is empty and there is no comma to
-			// remove.
-			if (link.Length > 0)
+			// If the deleted font was the only entry, newFontList is empty and there is no comma
+			// to remove.
+			if (newFontList.Length > 0)
 			{
-				link = link.Remove(link.Length-1,1);
+				newFontList = newFontList.Remove(newFontList.Length-1,1);
 			}
 			Registry.DeleteValue("Software\\MidaVia","FontList");
 			// Writes the pruned list, which may hold only the terminator. If there was no stored
 			// list, nothing is written back.
-			if (mk != "")
+			if (fontList != "")
 			{
-				Registry.CreateValueStringHKCU("Software\\MidaVia","FontList",link+'\0');
+				Registry.CreateValueStringHKCU("Software\\MidaVia","FontList",newFontList+'\0');
 			}
 			else
 			{
